@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts each test on an empty scene with its own save folder, and records the errors logged.
+/// </summary>
+public abstract class EngineTest : IDisposable
+{
+	protected readonly List<string> errors = new List<string>();
+
+	protected EngineTest()
+	{
+		Engine.Reset();
+		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString());
+		Application.logMessageReceived += record;
+	}
+
+	public void Dispose()
+	{
+		Application.logMessageReceived -= record;
+	}
+
+	private void record(string condition, string stackTrace, LogType type)
+	{
+		if (type == LogType.Error || type == LogType.Exception)
+		{
+			errors.Add(condition);
+		}
+	}
+
+	protected static void RunFrames(int count)
+	{
+		for (int i = 0; i < count; i++)
+		{
+			Engine.RunFrame();
+		}
+	}
+}
