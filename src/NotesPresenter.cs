@@ -60,6 +60,8 @@ public class NotesPresenter : TwineTextPresenter {
 
             // Old entries are removed first so that calling this again does not list notes twice.
             activeNotebook.destroyEntries();
+            // Drops the GoBack listener of the notes opened before, so closing advances only once.
+            activeNotebook.closeNotesButton.onClick.RemoveAllListeners();
 
             for (int linkIndex = 0; linkIndex < story.Links.Count; linkIndex++) {
                 TwineLink link = story.Links[linkIndex];

@@ -236,7 +236,20 @@ namespace UnityEngine
 
 		public Transform parent { get; private set; }
 
-		internal Vector2 position
+		public int childCount
+		{
+			get { return children.Count; }
+		}
+
+		public Transform GetChild(int index)
+		{
+			return children[index];
+		}
+
+		/// <summary>
+		/// The position on screen: its and its parents' localPositions.
+		/// </summary>
+		public Vector2 position
 		{
 			get { return parent == null ? localPosition : parent.position + localPosition; }
 		}
@@ -860,8 +873,12 @@ namespace UnityEngine
 	{
 		public readonly HashSet<string> triggers = new HashSet<string>();
 		private readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
-		private string state = string.Empty;
 		private float stateStart;
+
+		/// <summary>
+		/// The last trigger set, empty before any.
+		/// </summary>
+		public string state { get; private set; } = string.Empty;
 
 		public static int StringToHash(string name)
 		{
