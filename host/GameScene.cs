@@ -15,7 +15,7 @@ using UnityTwine;
 public class GameScene
 {
 	public readonly GameObject root;
-	public readonly DemoStory story;
+	public readonly TwineStory story;
 	public readonly SaveManager saveManager;
 	public readonly PresenterManager presenterManager;
 	public readonly Button newGameButton;
@@ -34,14 +34,50 @@ public class GameScene
 	private static readonly Color blue = new Color(0.2f, 0.3f, 0.6f);
 
 	/// <summary>
-	/// Builds the scene under an inactive root; Start wakes it as a scene load does.
+	/// The game: DemoStory, shown by the presenters, with the map's Home and Mansion.
 	/// </summary>
-	public GameScene()
+	public GameScene() : this(typeof(DemoStory), true, ("Home", "Home", "640 Sutter St"), ("Mansion", "Stable's mansion", "1000 California St"))
+	{
+	}
+
+	/// <summary>
+	/// Builds the scene under an inactive root; Start wakes it as a scene load does. Without
+	/// presenters it holds the story, the save manager, the menu, the map with the given location
+	/// nodes and its directory, and the travel animations.
+	/// </summary>
+	public GameScene(Type storyType, bool withPresenters, params (string id, string name, string address)[] locations)
 	{
 		root = new GameObject("Scene");
 		root.SetActive(false);
 		root.AddComponent<Canvas>();
-		story = add("Story", root).AddComponent<DemoStory>();
+		story = (TwineStory)add("Story", root).AddComponent(storyType);
+		if (withPresenters)
+		{
+			presenterManager = buildPresenters();
+		}
+		AnimationPresenter animationPresenter = buildMap(locations);
+		GameObject menu = add("MainMenu", root);
+		menu.SetActive(!withPresenters);
+		masks.Add(menu.AddComponent<Animator>());
+		MainMenu mainMenu = menu.AddComponent<MainMenu>();
+		Exit exit = menu.AddComponent<Exit>();
+		newGameButton = button("NewGame", menu, "New game", 800, -400);
+		newGameButton.onClick.AddListener(() => saveManager.startStory(true));
+		continueButton = button("Continue", menu, "Continue", 800, -450);
+		continueButton.onClick.AddListener(() => saveManager.startStory(false));
+		mainMenu.continueButton = continueButton;
+		quitButton = button("Quit", menu, "Quit", 800, -500);
+		quitButton.onClick.AddListener(exit.QuitGame);
+		saveManager = add("SaveManager", root).AddComponent<SaveManager>();
+		if (withPresenters)
+		{
+			presenterManager.animationPresenter = animationPresenter;
+			presenterManager.mainMenu = menu.GetComponent<Animator>();
+		}
+	}
+
+	private PresenterManager buildPresenters()
+	{
 		var regularFont = new Font();
 		var descriptionFont = new Font();
 
@@ -118,31 +154,14 @@ public class GameScene
 		audioPresenter.transitionsSoundsParent = sounds("TransitionSounds", audio, "Burn", "Notes", "NotesReverse", "Door", "DoorReverse", "MagnifyingGlass");
 		audioPresenter.introMusic = add("IntroMusic", audio).AddComponent<AudioSource>();
 
-		AnimationPresenter animationPresenter = buildMap();
-
-		GameObject menu = add("MainMenu", root);
-		menu.SetActive(false);
-		masks.Add(menu.AddComponent<Animator>());
-		MainMenu mainMenu = menu.AddComponent<MainMenu>();
-		Exit exit = menu.AddComponent<Exit>();
-		newGameButton = button("NewGame", menu, "New game", 800, -400);
-		newGameButton.onClick.AddListener(() => saveManager.startStory(true));
-		continueButton = button("Continue", menu, "Continue", 800, -450);
-		continueButton.onClick.AddListener(() => saveManager.startStory(false));
-		mainMenu.continueButton = continueButton;
-		quitButton = button("Quit", menu, "Quit", 800, -500);
-		quitButton.onClick.AddListener(exit.QuitGame);
-
-		presenterManager = add("PresenterManager", root).AddComponent<PresenterManager>();
-		presenterManager.animationPresenter = animationPresenter;
+		PresenterManager presenterManager = add("PresenterManager", root).AddComponent<PresenterManager>();
 		presenterManager.audioPresenter = audioPresenter;
 		presenterManager.conversationPresenter = conversationPresenter;
 		presenterManager.introPresenter = introPresenter;
 		presenterManager.notesPresenter = notesPresenter;
 		presenterManager.searchPresenter = searchPresenter;
 		presenterManager.transitionPresenter = transitionPresenter;
-		presenterManager.mainMenu = menu.GetComponent<Animator>();
-		saveManager = add("SaveManager", root).AddComponent<SaveManager>();
+		return presenterManager;
 	}
 
 	/// <summary>
@@ -151,7 +170,10 @@ public class GameScene
 	public void Start()
 	{
 		root.SetActive(true);
-		presenterManager.delayStart();
+		if (presenterManager)
+		{
+			presenterManager.delayStart();
+		}
 	}
 
 	private static GameObject add(string name, GameObject parent, float x = 0, float y = 0, float width = 0, float height = 0)
@@ -261,11 +283,13 @@ public class GameScene
 	/// <summary>
 	/// The map with its location nodes and drifting images, the directory, and the travel animations.
 	/// </summary>
-	private AnimationPresenter buildMap()
+	private AnimationPresenter buildMap((string id, string name, string address)[] locations)
 	{
 		GameObject map = add("Map", root);
-		node(map, "Home", "Home", "640 Sutter St", 300, -300, green);
-		node(map, "Mansion", "Stable's mansion", "1000 California St", 900, -300, red);
+		foreach ((string id, string name, string address) location in locations)
+		{
+			node(map, location.id, location.name, location.address, 300 + 400 * map.transform.childCount, -300);
+		}
 		MapMovingImageController movingImages = add("MovingImages", map).AddComponent<MapMovingImageController>();
 		movingImages.sprites = new List<Sprite> { blank(200, 100), blank(150, 80), blank(300, 120), blank(100, 60) };
 		for (int i = 0; i < 3; i++)
@@ -298,7 +322,7 @@ public class GameScene
 		return animationPresenter;
 	}
 
-	private static void node(GameObject map, string locationID, string locationName, string address, float x, float y, Color color)
+	private static void node(GameObject map, string locationID, string locationName, string address, float x, float y)
 	{
 		Button button = GameScene.button(locationID, map, locationName, x, y, 200, 40);
 		LocationNodePresenter node = button.gameObject.AddComponent<LocationNodePresenter>();
@@ -306,7 +330,7 @@ public class GameScene
 		node.locationName = locationName;
 		node.locationAddress = address;
 		node.locationSprite = blank(400, 300);
-		node.locationNodeColor = color;
+		node.locationNodeColor = new[] { green, red, blue }[map.transform.childCount % 3];
 		node.shouldDisplayShortcut = true;
 		node.popIns = new LocationNodePopIn[0];
 	}

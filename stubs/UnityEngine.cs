@@ -114,7 +114,7 @@ namespace UnityEngine
 			return (T)AddComponent(typeof(T));
 		}
 
-		internal Component AddComponent(Type type)
+		public Component AddComponent(Type type)
 		{
 			var component = (Component)Activator.CreateInstance(type, true);
 			component.gameObject = this;
@@ -338,17 +338,11 @@ namespace UnityEngine
 		{
 			Time.deltaTime = 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 60);
 			Time.time += Time.deltaTime;
+			startScripts();
+			startScripts();
 			foreach (MonoBehaviour script in liveScripts())
 			{
-				if (!script.started && isRunning(script))
-				{
-					script.started = true;
-					send(script, "Start");
-				}
-			}
-			foreach (MonoBehaviour script in liveScripts())
-			{
-				if (isRunning(script))
+				if (isRunning(script) && script.started)
 				{
 					send(script, "Update");
 				}
@@ -363,7 +357,7 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour script in liveScripts())
 			{
-				if (isRunning(script))
+				if (isRunning(script) && script.started)
 				{
 					send(script, "OnGUI");
 				}
@@ -374,6 +368,21 @@ namespace UnityEngine
 			}
 			destroyQueue.Clear();
 			Input.EndFrame();
+		}
+
+		/// <summary>
+		/// Runs Start where it has not run; a second call starts the scripts that the first added.
+		/// </summary>
+		private static void startScripts()
+		{
+			foreach (MonoBehaviour script in liveScripts())
+			{
+				if (!script.started && isRunning(script))
+				{
+					script.started = true;
+					send(script, "Start");
+				}
+			}
 		}
 
 		private static List<MonoBehaviour> liveScripts()

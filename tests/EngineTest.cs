@@ -11,6 +11,7 @@ using Xunit;
 /// </summary>
 public abstract class EngineTest : IDisposable
 {
+	protected const string noSaveError = "Could not continue, with save game FirstSaveGame";
 	protected readonly List<string> errors = new List<string>();
 
 	protected EngineTest()
@@ -31,6 +32,14 @@ public abstract class EngineTest : IDisposable
 		{
 			errors.Add(condition);
 		}
+	}
+
+	/// <summary>
+	/// No error was logged but MainMenu's when there is no save.
+	/// </summary>
+	protected void assertNoScriptErrors()
+	{
+		Assert.All(errors, error => Assert.Equal(noSaveError, error));
 	}
 
 	protected static void RunFrames(int count)

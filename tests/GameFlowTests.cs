@@ -9,7 +9,6 @@ using Xunit;
 /// </summary>
 public class GameFlowTests : EngineTest
 {
-	private const string noSaveError = "Could not continue, with save game FirstSaveGame";
 	private readonly GameScene scene;
 
 	private static readonly string[] toTheMansion = { "New game", "Uh, what is this?", "Alright, let's go!" };
@@ -49,11 +48,6 @@ public class GameFlowTests : EngineTest
 	private static T find<T>(string name) where T : Component
 	{
 		return Object.FindObjectsOfType<T>().First(component => component.name == name);
-	}
-
-	private void assertNoScriptErrors()
-	{
-		Assert.All(errors, error => Assert.Equal(noSaveError, error));
 	}
 
 	[Fact]
