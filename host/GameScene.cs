@@ -176,7 +176,7 @@ public class GameScene
 		}
 	}
 
-	private static GameObject add(string name, GameObject parent, float x = 0, float y = 0, float width = 0, float height = 0)
+	public static GameObject add(string name, GameObject parent, float x = 0, float y = 0, float width = 0, float height = 0)
 	{
 		var obj = new GameObject(name);
 		obj.transform.SetParent(parent.transform, false);
@@ -185,7 +185,7 @@ public class GameScene
 		return obj;
 	}
 
-	private static Button button(string name, GameObject parent, string label, float x = 0, float y = 0, float width = 300, float height = 30)
+	public static Button button(string name, GameObject parent, string label, float x = 0, float y = 0, float width = 300, float height = 30)
 	{
 		GameObject obj = add(name, parent, x, y, width, height);
 		obj.AddComponent<Image>();
@@ -193,7 +193,7 @@ public class GameScene
 		return obj.AddComponent<Button>();
 	}
 
-	private static Sprite blank(int width, int height)
+	public static Sprite blank(int width, int height)
 	{
 		return Sprite.Create(new Texture2D(width, height), new Rect(0, 0, width, height), new Vector2(0.5f, 0.5f));
 	}

@@ -71,9 +71,11 @@ public class ColourBasedOnTime : MonoBehaviour
 			}
 
 			// Share of the way through the current range, used to blend toward the next colour;
-			// 23:00 between 22 and 30 gives 1/8.
+			// 23:00 between 22 and 30 gives 1/8, and 3:00, after midnight, counts as 27 and gives 5/8.
 			float minuteDivisor = max - timeToColors[currentIndex].time;
 			float currentTimeNumber = (currentTime/60f) - timeToColors[currentIndex].time;
+			if (currentTimeNumber < 0)
+				currentTimeNumber += 24;
 			float percentTimeBetweenColors = currentTimeNumber/minuteDivisor;
 			Color colourToSet = Color.Lerp(timeToColors[currentIndex].color,timeToColors[index].color,
 			                               percentTimeBetweenColors);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -40,6 +41,27 @@ public abstract class EngineTest : IDisposable
 	protected void assertNoScriptErrors()
 	{
 		Assert.All(errors, error => Assert.Equal(noSaveError, error));
+	}
+
+	protected static readonly string[] toTheMap = { "The following hours...", "comforting the crowd...", "I had odd dreams...", "...", "...", "Map" };
+
+	/// <summary>
+	/// FinalStory, whose play reaches its map, with its Speakeasy and Columbus Tower nodes.
+	/// </summary>
+	protected static GameScene finalStoryScene()
+	{
+		return new GameScene(typeof(FinalStory), false, ("Speakeasy", "Frankie's speakeasy", "525 Broadway"), ("ColumbusTower", "Columbus Tower", "916 Kearny St"));
+	}
+
+	/// <summary>
+	/// Follows the links with these names, as their buttons do.
+	/// </summary>
+	protected static void follow(GameScene scene, params string[] linkNames)
+	{
+		foreach (string linkName in linkNames)
+		{
+			scene.story.Advance(scene.story.Links.First(link => link.Name == linkName));
+		}
 	}
 
 	protected static void RunFrames(int count)

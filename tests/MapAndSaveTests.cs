@@ -23,21 +23,6 @@ public class StoryProbe : StoryListener
 /// </summary>
 public class MapAndSaveTests : EngineTest
 {
-	private static readonly string[] toTheMap = { "The following hours...", "comforting the crowd...", "I had odd dreams...", "...", "...", "Map" };
-
-	private static GameScene finalStoryScene()
-	{
-		return new GameScene(typeof(FinalStory), false, ("Speakeasy", "Frankie's speakeasy", "525 Broadway"), ("ColumbusTower", "Columbus Tower", "916 Kearny St"));
-	}
-
-	private static void follow(GameScene scene, params string[] linkNames)
-	{
-		foreach (string linkName in linkNames)
-		{
-			scene.story.Advance(scene.story.Links.First(link => link.Name == linkName));
-		}
-	}
-
 	private static Button node(string locationID)
 	{
 		return Object.FindObjectsOfType<LocationNodePresenter>().First(node => node.locationID == locationID).GetComponent<Button>();

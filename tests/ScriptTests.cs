@@ -7,26 +7,16 @@ using Xunit;
 /// </summary>
 public class ScriptTests : EngineTest
 {
-	private static GameObject make(string name, GameObject parent = null)
-	{
-		var obj = new GameObject(name);
-		if (parent != null)
-		{
-			obj.transform.SetParent(parent.transform, false);
-		}
-		return obj;
-	}
-
 	[Fact]
 	public void AutoTypeTypesLetterByLetterAndItsButtonWritesTheRest()
 	{
-		GameObject scroll = make("Scroll");
+		GameObject scroll = new GameObject("Scroll");
 		ScrollRect scrollRect = scroll.AddComponent<ScrollRect>();
-		GameObject textObject = make("StoryText", scroll);
+		GameObject textObject = GameScene.add("StoryText", scroll);
 		textObject.transform.sizeDelta = new Vector2(80, 16);
 		textObject.AddComponent<Text>();
 		AutoType autoType = textObject.AddComponent<AutoType>();
-		Button button = make("GetOnWithIt", scroll).AddComponent<Button>();
+		Button button = GameScene.add("GetOnWithIt", scroll).AddComponent<Button>();
 		autoType.getOnWithItButton = button;
 		int done = 0;
 		autoType.AddListener(() => done++);
@@ -47,7 +37,7 @@ public class ScriptTests : EngineTest
 
 	private static ButtonWithAlpha alphaButton(GameObject parent, Vector2 position, int clearBelowX)
 	{
-		GameObject obj = make("Clue", parent);
+		GameObject obj = GameScene.add("Clue", parent);
 		obj.transform.localPosition = position;
 		var texture = new Texture2D(50, 50);
 		for (int x = 0; x < clearBelowX; x++)
@@ -75,9 +65,9 @@ public class ScriptTests : EngineTest
 	[Fact]
 	public void AlphaButtonsTakeThePointerOnlyOverOpaquePixels()
 	{
-		GameObject canvas = make("Canvas");
+		GameObject canvas = new GameObject("Canvas");
 		canvas.AddComponent<Canvas>();
-		GameObject clues = make("Clues", canvas);
+		GameObject clues = GameScene.add("Clues", canvas);
 		ButtonWithAlpha front = alphaButton(clues, new Vector2(100, 100), 25);
 		ButtonWithAlpha back = alphaButton(clues, new Vector2(100, 100), 0);
 		clues.AddComponent<ButtonWithAlphaManager>();
@@ -104,7 +94,7 @@ public class ScriptTests : EngineTest
 	[Fact]
 	public void SetInteractOnTriggerEnablesTheButtonForAnyIntButZero()
 	{
-		GameObject obj = make("Button");
+		GameObject obj = new GameObject("Button");
 		SetInteractOnTrigger trigger = obj.AddComponent<SetInteractOnTrigger>();
 		trigger.button = obj.AddComponent<Button>();
 
