@@ -338,8 +338,9 @@ namespace UnityEngine
 		{
 			Time.deltaTime = 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 60);
 			Time.time += Time.deltaTime;
-			startScripts();
-			startScripts();
+			while (startScripts())
+			{
+			}
 			foreach (MonoBehaviour script in liveScripts())
 			{
 				if (isRunning(script) && script.started)
@@ -371,18 +372,20 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Runs Start where it has not run; a second call starts the scripts that the first added.
+		/// Runs Start where it has not run; true when it ran somewhere, since a Start may add scripts.
 		/// </summary>
-		private static void startScripts()
+		private static bool startScripts()
 		{
+			bool started = false;
 			foreach (MonoBehaviour script in liveScripts())
 			{
 				if (!script.started && isRunning(script))
 				{
-					script.started = true;
+					script.started = started = true;
 					send(script, "Start");
 				}
 			}
+			return started;
 		}
 
 		private static List<MonoBehaviour> liveScripts()
@@ -628,7 +631,6 @@ namespace UnityEngine
 	public enum LogType
 	{
 		Error,
-		Assert,
 		Warning,
 		Log,
 		Exception
@@ -664,11 +666,6 @@ namespace UnityEngine
 
 	public static class Debug
 	{
-		public static void Log(object message)
-		{
-			Application.log(message + "", "", LogType.Log);
-		}
-
 		public static void LogWarning(object message)
 		{
 			Application.log(message + "", "", LogType.Warning);
@@ -693,12 +690,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		private static System.Random random = new System.Random();
-
-		public static void InitState(int seed)
-		{
-			random = new System.Random(seed);
-		}
+		private static readonly System.Random random = new System.Random();
 
 		/// <summary>
 		/// Max left out.
@@ -801,7 +793,6 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None,
 		Escape
 	}
 
