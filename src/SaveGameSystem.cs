@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public static class SaveGameSystem
 {
-	private static XmlSerializer serializer = new XmlSerializer(typeof(List<string>));
+	private static readonly XmlSerializer serializer = new XmlSerializer(typeof(List<string>));
 
 	public static void SaveGame(TwineSaveGame saveGame, string name)
 	{
