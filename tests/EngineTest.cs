@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
+using UnityTwine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -56,11 +57,11 @@ public abstract class EngineTest : IDisposable
 	/// <summary>
 	/// Follows the links with these names, as their buttons do.
 	/// </summary>
-	protected static void follow(GameScene scene, params string[] linkNames)
+	protected static void follow(TwineStory story, params string[] linkNames)
 	{
 		foreach (string linkName in linkNames)
 		{
-			scene.story.Advance(scene.story.Links.First(link => link.Name == linkName));
+			story.Advance(story.Links.First(link => link.Name == linkName));
 		}
 	}
 

@@ -41,9 +41,9 @@ public class MapAndSaveTests : EngineTest
 		Engine.RunFrame();
 		Assert.False(scene.continueButton.gameObject.activeSelf);
 		scene.Press(scene.newGameButton);
-		follow(scene, toTheMap);
+		follow(scene.story, toTheMap);
 		scene.Press(node("Speakeasy"));
-		follow(scene, "Go Here", "...");
+		follow(scene.story, "Go Here", "...");
 		Assert.False(SaveGameSystem.DoesSaveGameExist("FirstSavedGame"));
 		Engine.RunFrame();
 		string[] played = { "AfterStableDeath_Start", "AfterStableDeath_Comfort", "AfterStableDeath_OddDreams", "AfterStableDeath_GroanAwake", "AfterStableDeath_Home", "Map", "Speakeasy0_ConfirmLocation", "Walking", "Speakeasy0_Description" };
@@ -87,7 +87,7 @@ public class MapAndSaveTests : EngineTest
 		scene.Press(scene.newGameButton);
 		Button speakeasy = node("Speakeasy"), tower = node("ColumbusTower");
 		Assert.False(speakeasy.enabled);
-		follow(scene, toTheMap);
+		follow(scene.story, toTheMap);
 		Assert.True(speakeasy.enabled && speakeasy.interactable && speakeasy.image.enabled);
 		Assert.False(tower.enabled || tower.interactable || tower.image.enabled);
 
@@ -99,7 +99,7 @@ public class MapAndSaveTests : EngineTest
 		Assert.False(speakeasy.interactable);
 		Assert.False(tower.enabled);
 
-		follow(scene, "Go Here");
+		follow(scene.story, "Go Here");
 		Assert.False(speakeasy.enabled || speakeasy.image.enabled);
 		assertNoScriptErrors();
 	}
@@ -121,7 +121,7 @@ public class MapAndSaveTests : EngineTest
 		Animator directory = scene.root.GetComponentInChildren<GenerateDirectoryNames>().GetComponent<Animator>();
 
 		scene.Press(scene.newGameButton);
-		follow(scene, toTheMap);
+		follow(scene.story, toTheMap);
 		scene.Press(entries[4]);
 		Assert.Equal("Map", scene.story.CurrentPassageName);
 		Assert.Equal(string.Empty, directory.state);

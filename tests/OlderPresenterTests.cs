@@ -50,7 +50,7 @@ public class OlderPresenterTests : EngineTest
 		scene.Start();
 		Engine.RunFrame();
 		scene.Press(scene.newGameButton);
-		follow(scene, "The following hours...");
+		follow(scene.story, "The following hours...");
 
 		popUp.show("Start");
 		Assert.Equal("SlideIn", popUp.popUpDarkBlocker.state);
@@ -73,7 +73,7 @@ public class OlderPresenterTests : EngineTest
 		popUp.storyText.text = "The following hours";
 		popUp.animationFinishedTrigger.onEventFinished("SlideOut");
 		Assert.Equal(0, hidden);
-		follow(scene, "comforting the crowd...", "I had odd dreams...", "...", "...");
+		follow(scene.story, "comforting the crowd...", "I had odd dreams...", "...", "...");
 		popUp.animationFinishedTrigger.onEventFinished("SlideOut");
 		Assert.Equal(1, hidden);
 		Assert.Equal(string.Empty, popUp.storyText.text);
@@ -103,8 +103,8 @@ public class OlderPresenterTests : EngineTest
 		scene.Start();
 		Engine.RunFrame();
 		scene.Press(scene.newGameButton);
-		follow(scene, toTheMap);
-		follow(scene, "Speakeasy", "Go Here", "...");
+		follow(scene.story, toTheMap);
+		follow(scene.story, "Speakeasy", "Go Here", "...");
 
 		location.onLocationReached();
 		Assert.Equal("Frankie's speakeasy", location.locationText.text);
@@ -118,7 +118,7 @@ public class OlderPresenterTests : EngineTest
 		Assert.Equal(new Vector2(10, -5), shown.popInImage.rectTransform.localPosition);
 		Assert.Equal(new[] { "SlideIn", "SlideOut", "SlideOut" }, location.popIns.Select(popIn => popIn.popInAnimator.state));
 
-		follow(scene, "I banged the code...");
+		follow(scene.story, "I banged the code...");
 		location.onLocationReached();
 		Assert.Equal(new[] { "SlideIn", "SlideIn", "SlideOut" }, location.popIns.Select(popIn => popIn.popInAnimator.state));
 
@@ -146,8 +146,8 @@ public class OlderPresenterTests : EngineTest
 		scene.Start();
 		Engine.RunFrame();
 		scene.Press(scene.newGameButton);
-		follow(scene, toTheMap);
-		follow(scene, "Speakeasy");
+		follow(scene.story, toTheMap);
+		follow(scene.story, "Speakeasy");
 
 		panels.showMapConfirmPanel("Speakeasy");
 		Assert.True(panels.mapConfirmPanel.activeSelf);
@@ -214,7 +214,7 @@ public class OlderPresenterTests : EngineTest
 		buttons.showAndLinkStartButton();
 		Assert.Equal("Map", GameScene.Label(buttons.startButton));
 		scene.Press(buttons.startButton);
-		follow(scene, "ColumbusTower");
+		follow(scene.story, "ColumbusTower");
 		buttons.OnLocation();
 		Button[] actions = { buttons.travelButton, buttons.searchButton, buttons.converseButton, buttons.viewNotesButton };
 		Assert.All(actions, action => Assert.Equal("SlideIn", action.GetComponent<Animator>().state));
@@ -229,7 +229,7 @@ public class OlderPresenterTests : EngineTest
 		Assert.False(dismiss.interactable || dismiss.image.raycastTarget);
 
 		scene.Press(scene.newGameButton);
-		follow(scene, "Map", "ColumbusTower", "Map");
+		follow(scene.story, "Map", "ColumbusTower", "Map");
 		buttons.OnMap();
 		Assert.All(actions, action => Assert.Equal("SlideOut", action.GetComponent<Animator>().state));
 		Assert.True(buttons.backButton.gameObject.activeSelf);
@@ -267,7 +267,7 @@ public class OlderPresenterTests : EngineTest
 		Assert.Equal("12:51pm", clock.timeText.text);
 		Assert.Equal("Friday March 12, 1926", clock.dateText.text);
 
-		follow(scene, "Map", "ColumbusTower");
+		follow(scene.story, "Map", "ColumbusTower");
 		int done = 0;
 		clock.TimeCountingCompleteCallback += () => done++;
 		clock.startTimeCount();

@@ -12,14 +12,6 @@ public class StoryTests : EngineTest
 		return story;
 	}
 
-	private static void follow(TwineStory story, params string[] linkNames)
-	{
-		foreach (string linkName in linkNames)
-		{
-			story.Advance(story.Links.First(link => link.Name == linkName));
-		}
-	}
-
 	private static string[] linkNames(TwineStory story)
 	{
 		return story.Links.Select(link => link.Name).ToArray();
