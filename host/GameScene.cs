@@ -58,13 +58,14 @@ public class GameScene
 		AnimationPresenter animationPresenter = buildMap(locations);
 		GameObject menu = add("MainMenu", root);
 		menu.SetActive(!withPresenters);
-		masks.Add(menu.AddComponent<Animator>());
+		Animator menuAnimator = menu.AddComponent<Animator>();
+		masks.Add(menuAnimator);
 		MainMenu mainMenu = menu.AddComponent<MainMenu>();
 		Exit exit = menu.AddComponent<Exit>();
 		newGameButton = button("NewGame", menu, "New game", 800, -400);
-		newGameButton.onClick.AddListener(() => saveManager.startStory(true));
+		newGameButton.onClick.AddListener(() => { menuAnimator.SetTrigger("BurnOut"); saveManager.startStory(true); });
 		continueButton = button("Continue", menu, "Continue", 800, -450);
-		continueButton.onClick.AddListener(() => saveManager.startStory(false));
+		continueButton.onClick.AddListener(() => { menuAnimator.SetTrigger("BurnOut"); saveManager.startStory(false); });
 		mainMenu.continueButton = continueButton;
 		quitButton = button("Quit", menu, "Quit", 800, -500);
 		quitButton.onClick.AddListener(exit.QuitGame);
@@ -72,7 +73,7 @@ public class GameScene
 		if (withPresenters)
 		{
 			presenterManager.animationPresenter = animationPresenter;
-			presenterManager.mainMenu = menu.GetComponent<Animator>();
+			presenterManager.mainMenu = menuAnimator;
 		}
 	}
 
@@ -88,15 +89,7 @@ public class GameScene
 		SearchPresenter searchPresenter = textPresenter<SearchPresenter>(searchScreen, regularFont, descriptionFont);
 		searchPresenter.notesButton = button("Notes", searchScreen, "Notes", 1700, -1000);
 		GameObject clues = add("Clues", searchScreen, 0, -500);
-		GameObject home = add("Home", clues);
-		clue<EvidenceProperties>(home, "PlayingCards", "Playing-cards", red);
-		clue<EvidenceProperties>(home, "EmptyWallet", "Empty wallet", green);
-		clue<EvidenceProperties>(home, "PinkSheets", "Onion-skin paper", red);
-		clue<EvidenceProperties>(home, "OldPhotograph", "Brown photograph", green);
-		clue<EvidenceProperties>(home, "LetterSister", "Letter from my sister", blue);
-		clue<EvidenceProperties>(home, "Handkerchief", "Purple handkerchief", blue);
-		clue<EvidenceProperties>(home, "Newspapers", "Newspapers", ink);
-		GameObject mansion = add("Mansion", clues, 0, -100);
+		GameObject mansion = add("Mansion", clues);
 		clue<EvidenceProperties>(mansion, "DaughterPhotos", "Stable daughter photos", green);
 		clue<EvidenceProperties>(mansion, "Mantelpiece", "Mantelpiece", red);
 		clue<EvidenceProperties>(mansion, "Plant", "Large plant", green);
@@ -113,11 +106,7 @@ public class GameScene
 		clue<EvidenceProperties>(mansion, "FloorLamp", "Floor lamp", green);
 		clue<CharacterProperties>(mansion, "Butler", "Butler", blue);
 		clues.AddComponent<ButtonWithAlphaManager>();
-		searchPresenter.locationToClues = new[]
-		{
-			new LocationToClues { locationID = "Home", locationParent = home },
-			new LocationToClues { locationID = "Mansion", locationParent = mansion }
-		};
+		searchPresenter.locationToClues = new[] { new LocationToClues { locationID = "Mansion", locationParent = mansion } };
 
 		GameObject conversationScreen = screen("ConversationScreen");
 		ConversationPresenter conversationPresenter = textPresenter<ConversationPresenter>(conversationScreen, regularFont, descriptionFont);
@@ -277,6 +266,7 @@ public class GameScene
 		NotebookPage page = obj.AddComponent<NotebookPage>();
 		page.headingTemplate = add("HeadingTemplate", obj, 0, 0, 380, 30).AddComponent<Text>();
 		page.buttonTemplate = button("EntryTemplate", obj, string.Empty, 20, 0, 360);
+		page.buttonTemplate.gameObject.AddComponent<HighlightOnClick>().notebook = parent.GetComponent<Notebook>();
 		return page;
 	}
 
@@ -370,6 +360,14 @@ public class GameScene
 			{
 				found.Add((Component)button ?? alphaButton);
 			}
+			// A button's own label is its name; what lies over it, as the notebook's highlight, shows.
+			for (int i = 0; i < obj.transform.childCount; i++)
+			{
+				if (obj.transform.GetChild(i).GetComponent<Text>() == null)
+				{
+					collect(obj.transform.GetChild(i).gameObject, found);
+				}
+			}
 			return;
 		}
 		if (text != null && text.enabled && text.text != string.Empty)
@@ -414,17 +412,22 @@ public class GameScene
 	}
 
 	/// <summary>
-	/// Runs frames until the screen has stayed the same for half a second.
+	/// Runs frames until the screen has stayed the same for more than a second, as a player's pause
+	/// between two presses, so that an animation begun by a press has played out by the next.
 	/// </summary>
 	public void Settle()
 	{
 		string last = null;
-		for (int same = 0, frames = 0; same < 30 && frames < 20000; frames++)
+		float changed = Time.time;
+		for (int frames = 0; Time.time - changed <= 1 && frames < 20000; frames++)
 		{
 			Engine.RunFrame();
 			string now = Screen();
-			same = now == last ? same + 1 : 0;
-			last = now;
+			if (now != last)
+			{
+				changed = Time.time;
+				last = now;
+			}
 		}
 	}
 

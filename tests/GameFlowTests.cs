@@ -58,14 +58,16 @@ public class GameFlowTests : EngineTest
 		Assert.Equal(new[] { "New game", "Quit" }, buttons());
 		Assert.Equal(new[] { noSaveError }, errors);
 
-		play("New game");
-		Assert.Equal("Start", scene.story.CurrentPassageName);
 		bool quit = false;
 		System.Action onQuit = () => quit = true;
 		Application.quitting += onQuit;
 		play("Quit");
 		Application.quitting -= onQuit;
 		Assert.True(quit);
+		play("New game");
+		Assert.Equal("Start", scene.story.CurrentPassageName);
+		Assert.Equal("BurnOut", scene.presenterManager.mainMenu.state);
+		Assert.Equal(new[] { "Uh, what is this?" }, buttons());
 	}
 
 	[Fact]
@@ -79,7 +81,7 @@ public class GameFlowTests : EngineTest
 
 		scene.Settle();
 		Assert.Equal(new[] { "Hey, this is Sam. You're playing the demo of my game, and I think that's great! Thank you!" }, texts());
-		Assert.Equal(new[] { "Uh, what is this?", "New game", "Quit" }, buttons());
+		Assert.Equal(new[] { "Uh, what is this?" }, buttons());
 
 		float openHeight = intro.textMaskRect.sizeDelta.y;
 		scene.Press(scene.Buttons()[0]);
@@ -90,7 +92,7 @@ public class GameFlowTests : EngineTest
 
 		scene.Settle();
 		Assert.StartsWith("This is the first representative demo", texts()[0]);
-		Assert.Equal(new[] { "Wait! I want to know more!", "Alright, let's go!", "New game", "Quit" }, buttons());
+		Assert.Equal(new[] { "Wait! I want to know more!", "Alright, let's go!" }, buttons());
 		assertNoScriptErrors();
 	}
 
@@ -104,6 +106,7 @@ public class GameFlowTests : EngineTest
 		Assert.Equal(new[] { "The apartment was...", "Notes" }, labels.Take(2));
 		Assert.Contains("Floor lamp", labels);
 		Assert.Contains("Butler", labels);
+		Assert.DoesNotContain("Playing-cards", labels);
 		play("The apartment was...");
 		Assert.StartsWith("The apartment was a penthouse", texts()[0]);
 		Assert.Equal(new[] { "The furniture was...", "The walls were painted...", "Notes" }, buttons().Take(3));
@@ -155,7 +158,7 @@ public class GameFlowTests : EngineTest
 		Assert.Equal(butler.clueForegroundColor, conversation.storyText.color);
 		Assert.Equal(butler.clueForegroundColor, conversation.imagesToColor[0].color);
 		Assert.StartsWith("I asked him about the circumstances", texts()[0]);
-		Assert.Equal(new[] { "The butler's response was stern...", "Notes", "New game", "Quit" }, buttons());
+		Assert.Equal(new[] { "The butler's response was stern...", "Notes" }, buttons());
 		assertNoScriptErrors();
 	}
 
@@ -163,19 +166,24 @@ public class GameFlowTests : EngineTest
 	public void TheNotebookListsHeadingsAndEntriesAndCloses()
 	{
 		play(toTheMansion);
-		play("Large rulebooks", "Notes");
+		play("Large rulebooks", "Bookcase", "Notes");
 		Notebook notebook = Object.FindObjectOfType<Notebook>();
 		Assert.Equal("OpenNotes", notebook.GetComponent<Animator>().state);
 		Assert.True(find<AudioSource>("Notes").isPlaying);
 		Assert.Equal(new[] { "Home", "Stable's mansion" }, texts().Skip(1));
-		Assert.Equal(new[] { "- Playing-cards", "- Empty wallet", "- Onion-skin paper", "- Brown photograph", "- Letter from my sister", "- Purple handkerchief", "- Newspapers", "- Large rulebooks", "Close notes" }, buttons().Skip(8).Take(9));
+		Assert.Equal(new[] { "Notes", "- Playing-cards", "- Empty wallet", "- Onion-skin paper", "- Brown photograph", "- Letter from my sister", "- Purple handkerchief", "- Newspapers", "- Bookcase", "- Large rulebooks", "Close notes" }, buttons());
 		Button rulebooks = notebook.evidencePage.GetComponentsInChildren<Button>().Last();
 		Assert.Equal(find<LocationNodePresenter>("Mansion").locationNodeColor, rulebooks.colors.highlightedColor);
 
-		notebook.setHighlight(rulebooks);
+		play("- Large rulebooks");
+		Assert.StartsWith("Some big names", notebook.storyText.text);
 		Assert.Same(rulebooks.transform, notebook.highlight.transform.parent);
-		Assert.Equal("- Large rulebooks", notebook.highlight.GetComponentInChildren<Text>().text);
-		Assert.False(rulebooks.interactable);
+		Assert.Contains("- Large rulebooks", texts());
+		Assert.DoesNotContain("- Large rulebooks", buttons());
+		play("- Bookcase");
+		Assert.Contains("- Bookcase", texts());
+		Assert.DoesNotContain("- Bookcase", buttons());
+		Assert.Contains("- Large rulebooks", buttons());
 
 		play("Close notes");
 		Assert.Equal("CloseNotes", notebook.GetComponent<Animator>().state);
@@ -204,7 +212,7 @@ public class GameFlowTests : EngineTest
 		play("...", "...");
 		Assert.Equal("Outro", scene.story.CurrentPassageName);
 		Assert.StartsWith("You made it!", texts()[0]);
-		Assert.Equal(new[] { "Congratulations!", "New game", "Quit" }, buttons());
+		Assert.Equal(new[] { "Congratulations!" }, buttons());
 		Assert.True(find<AudioSource>("DoorReverse").isPlaying);
 		Assert.Equal(1f, find<AudioSource>("IntroMusic").volume);
 		assertNoScriptErrors();
@@ -250,16 +258,21 @@ public class GameFlowTests : EngineTest
 		play("New game");
 		scene.PressEscape();
 		Assert.Equal("BurnIn", menu.state);
-		scene.PressEscape();
-		Assert.Equal("BurnIn", menu.state);
-		RunFrames(600);
-		Assert.Equal(1f, find<AudioSource>("IntroMusic").volume);
+		scene.Settle();
+		Assert.Equal(new[] { "Uh, what is this?", "New game", "Quit" }, buttons());
 
+		scene.PressEscape();
+		Assert.Equal("BurnOut", menu.state);
 		scene.PressEscape();
 		Assert.Equal("BurnOut", menu.state);
 		RunFrames(600);
 		Assert.Equal(0.25f, find<AudioSource>("IntroMusic").volume);
-		Assert.DoesNotContain("New game", buttons());
+		Assert.Equal(new[] { "Uh, what is this?" }, buttons());
+
+		scene.PressEscape();
+		Assert.Equal("BurnIn", menu.state);
+		RunFrames(600);
+		Assert.Equal(1f, find<AudioSource>("IntroMusic").volume);
 		assertNoScriptErrors();
 	}
 }
