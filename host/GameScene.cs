@@ -354,29 +354,25 @@ public class GameScene
 		var button = obj.GetComponent<Button>();
 		var alphaButton = obj.GetComponent<ButtonWithAlpha>();
 		var text = obj.GetComponent<Text>();
-		if (button != null || alphaButton != null)
+		bool isButton = button != null || alphaButton != null;
+		if (isButton)
 		{
 			if (button != null ? button.enabled && button.IsInteractable() : alphaButton.interactable)
 			{
 				found.Add((Component)button ?? alphaButton);
 			}
-			// A button's own label is its name; what lies over it, as the notebook's highlight, shows.
-			for (int i = 0; i < obj.transform.childCount; i++)
-			{
-				if (obj.transform.GetChild(i).GetComponent<Text>() == null)
-				{
-					collect(obj.transform.GetChild(i).gameObject, found);
-				}
-			}
-			return;
 		}
-		if (text != null && text.enabled && text.text != string.Empty)
+		else if (text != null && text.enabled && text.text != string.Empty)
 		{
 			found.Add(text);
 		}
+		// A button's own label is its name; what lies over it, as the notebook's highlight, shows.
 		for (int i = 0; i < obj.transform.childCount; i++)
 		{
-			collect(obj.transform.GetChild(i).gameObject, found);
+			if (!isButton || obj.transform.GetChild(i).GetComponent<Text>() == null)
+			{
+				collect(obj.transform.GetChild(i).gameObject, found);
+			}
 		}
 	}
 
