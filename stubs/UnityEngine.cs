@@ -341,13 +341,7 @@ namespace UnityEngine
 			while (startScripts())
 			{
 			}
-			foreach (MonoBehaviour script in liveScripts())
-			{
-				if (isRunning(script) && script.started)
-				{
-					send(script, "Update");
-				}
-			}
+			sendToStarted("Update");
 			foreach (Coroutine coroutine in coroutines.ToList())
 			{
 				if (coroutine.owner && Time.time >= coroutine.resumeAt)
@@ -356,13 +350,7 @@ namespace UnityEngine
 					Step(coroutine);
 				}
 			}
-			foreach (MonoBehaviour script in liveScripts())
-			{
-				if (isRunning(script) && script.started)
-				{
-					send(script, "OnGUI");
-				}
-			}
+			sendToStarted("OnGUI");
 			foreach (Object obj in destroyQueue.ToList())
 			{
 				destroy(obj);
@@ -386,6 +374,17 @@ namespace UnityEngine
 				}
 			}
 			return started;
+		}
+
+		private static void sendToStarted(string message)
+		{
+			foreach (MonoBehaviour script in liveScripts())
+			{
+				if (isRunning(script) && script.started)
+				{
+					send(script, message);
+				}
+			}
 		}
 
 		private static List<MonoBehaviour> liveScripts()
