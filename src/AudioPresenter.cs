@@ -117,7 +117,7 @@ public class AudioPresenter : MonoBehaviour
 		// The sound just played is taken out of the pool and the one before it is put back, so the
 		// same click never plays twice in a row. A specific-name play returns -1 and leaves the
 		// pool unchanged.
-		if (index != -1 && notebookClickSounds.Count > 1)
+		if (index != -1 && (notebookClickSounds.Count > 1 || previousNotebookSound))
 		{
 			if (previousNotebookSound)
 			{
@@ -131,7 +131,7 @@ public class AudioPresenter : MonoBehaviour
 	public void playSearchClickSound(string sound = "", ulong delay = 0)
 	{
 		int index = playSound(searchClickSounds, sound, delay);
-		if (index != -1 && searchClickSounds.Count > 1)
+		if (index != -1 && (searchClickSounds.Count > 1 || previousSearchSound))
 		{
 			if (previousSearchSound)
 			{

@@ -128,7 +128,7 @@ public class ButtonPresenter : MonoBehaviour {
 		animateButton (converseButtonIsActive, converseButtonAnimator);
 		animateButton (viewNotesButtonIsActive, viewNotesButtonAnimator);
 		// Popup slots fill in link order; more conversation links than popUpButtons overflow the
-		// array.
+		// array. Slots left over from a passage with more conversation links are hidden.
 		if (converseButtonIsActive) {
 			int i = 0;
 			for (int i2 = 0; i2 < story.Links.Count; i2++) {
@@ -139,8 +139,7 @@ public class ButtonPresenter : MonoBehaviour {
 						Button buttonAtI = conversationPopup.popUpButtons [i];
 						buttonAtI.gameObject.SetActive (true);
 						buttonAtI.GetComponentInChildren<Text> ().text = linkAtI.Text;
-						// Listeners are added without clearing first, so a slot reused on a later
-						// visit runs every Advance it was given.
+						buttonAtI.onClick.RemoveAllListeners ();
 						buttonAtI.onClick.AddListener (() => {
 							story.Advance (linkAtI);
 						});
@@ -148,6 +147,9 @@ public class ButtonPresenter : MonoBehaviour {
 						i++;
 					}
 				}
+			}
+			for (; i < conversationPopup.popUpButtons.Length; i++) {
+				conversationPopup.popUpButtons [i].gameObject.SetActive (false);
 			}
 
 		} else if (conversationPopup.popupDismissButton.IsInteractable ()) {

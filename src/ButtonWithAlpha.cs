@@ -90,7 +90,10 @@ public class ButtonWithAlpha : MonoBehaviour
 				//get Color of sprite at local coordinates
 				//if it is not 0 alpha, then we are dealing with this button
 				//else, not highlighted
-				var col = image.sprite.texture.GetPixel((int)localCoords.x, (int)localCoords.y);
+				// The point is scaled from the rect's size to the sprite's pixels within its texture.
+				Rect spriteRect = image.sprite.rect;
+				var col = image.sprite.texture.GetPixel((int)(spriteRect.x + localCoords.x * spriteRect.width / rectTransform.sizeDelta.x),
+					(int)(spriteRect.y + localCoords.y * spriteRect.height / rectTransform.sizeDelta.y));
 				if (col.a > 0f)
 				{
 					if (!pressedDown)

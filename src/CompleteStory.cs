@@ -415,7 +415,9 @@ public class CompleteStory : TwineStory {
 		yield return new TwineLink(
 			"End conversation",
 			"End conversation",
-			"ColumbusTower_Links"
+			"ColumbusTower_Links",
+			delegate() { Bill_Location = "JazzClub";return; },
+			"AQgj2WXyUmDqLW9ZbXygaA=="
 		);
 	}
 	void passageInit_8() {
@@ -512,8 +514,8 @@ public class CompleteStory : TwineStory {
 			"Respond",
 			"ColumbusTower_AskBillQuestions"
 		);
-		// Same action and identifier as the final question's exit, so both paths relocate Bill the
-		// same way.
+		// Same action and identifier as the final question's and the smile's exits, so these paths
+		// relocate Bill the same way.
 		yield return new TwineLink(
 			"End conversation",
 			"End conversation",
@@ -665,6 +667,8 @@ public class CompleteStory : TwineStory {
 	IEnumerable<TwineOutput> passageExecute_17() {
 		Bill_Location = "ColumbusTower";
 		Randy_Location = "ColumbusTower";
+		// Nobody is being talked to yet, so the notes offer no opinion links.
+		Global_Conversing = string.Empty;
 		yield return new TwineText("");
 		// Starts empty. The Notes passage fills it with the current passage name so the Back links
 		// have somewhere to return to.

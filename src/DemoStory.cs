@@ -1932,7 +1932,7 @@ public class DemoStory : TwineStory
 			yield return(new TwineLink("Large plant", "Mansion", "$Reaction_Plant"));
 		}
 		yield return(new TwineText("\\"));
-		if ((bool) visited(new string[] { "Mansion0_ChairsAndCouches" }))
+		if ((bool) visited(new string[] { "Mansion0_Chairs" }))
 		{
 			yield return(new TwineText("\\"));
 			yield return(new TwineLink("Comfortable chairs", "Mansion", "$Reaction_Chairs"));
@@ -1962,22 +1962,22 @@ public class DemoStory : TwineStory
 			yield return(new TwineLink("Bookcase", "Mansion", "$Reaction_Bookcase"));
 		}
 		yield return(new TwineText("\\"));
+		if ((bool) visited(new string[] { "Mansion0_NumberedRulebooks" }))
+		{
+			yield return(new TwineText("\\"));
+			yield return(new TwineLink("Large rulebooks", "Mansion", "$Reaction_NumberedRulebooks"));
+		}
+		yield return(new TwineText("\\"));
 		if ((bool) visited(new string[] { "Mansion0_SoloHorsePainting" }))
 		{
 			yield return(new TwineText("\\"));
-			yield return(new TwineLink("Large rulebooks", "Mansion", "$Reaction_SoloHorsePainting"));
-		}
-		yield return(new TwineText("\\"));
-		if ((bool) visited(new string[] { "Mansion0_HorsePaintings" }))
-		{
-			yield return(new TwineText("\\"));
-			yield return(new TwineLink("Painting of a black horse", "Mansion", "$Reaction_SoloTropicPainting"));
+			yield return(new TwineLink("Painting of a black horse", "Mansion", "$Reaction_SoloHorsePainting"));
 		}
 		yield return(new TwineText("\\"));
 		if ((bool) visited(new string[] { "Mansion0_SoloTropicPainting" }))
 		{
 			yield return(new TwineText("\\"));
-			yield return(new TwineLink("Painting of a tropical island", "Mansion", "$Reaction_HorsePaintings"));
+			yield return(new TwineLink("Painting of a tropical island", "Mansion", "$Reaction_SoloTropicPainting"));
 		}
 		yield return(new TwineText("\\"));
 		if ((bool) visited(new string[] { "Mansion0_FloorLamp" }))
@@ -2293,6 +2293,12 @@ public class DemoStory : TwineStory
 		{
 			yield return(new TwineText("\\"));
 			yield return(new TwineLink("Painting of a black horse", "Mansion", "Mansion0_SoloHorsePainting"));
+		}
+		yield return(new TwineText("\\"));
+		if ((bool) visited(new string[] { "Mansion0_SoloTropicPainting" }))
+		{
+			yield return(new TwineText("\\"));
+			yield return(new TwineLink("Painting of a tropical island", "Mansion", "Mansion0_SoloTropicPainting"));
 		}
 		yield return(new TwineText("\\"));
 		if ((bool) visited(new string[] { "Mansion0_HorsePaintings" }))

@@ -1034,6 +1034,11 @@ public class FinalStory : TwineStory
 
 		yield return new TwineText( "\\" );
 
+		// An item shown before Frankie's conversation gets the same default reaction that his
+		// conversation sets.
+		NegativeReaction = "Speakeasy0_Frankie_NegativeReaction";
+		yield return new TwineDisplay( "ResetAllSpecificReactions" );
+
 		SpeakeasyFound = true;
 		ColumbusTowerFound = false;
 		// Time appears to be minutes within the day, since CalculateDateFromTime rolls it over at
@@ -1961,10 +1966,8 @@ public class FinalStory : TwineStory
 			"those guys can tell you where he is\"." );
 		yield return new TwineText( string.Empty );
 
-		// visited() counts the current visit, so this is already true the first time the passage
-		// runs. This branch therefore always yields the "thanked him again" link, and the Others
-		// link in the else branch is never shown.
-		if( visited( "Speakeasy0_Lazio1" ) )
+		// Once the others have been described, only the farewell is left to offer.
+		if( visited( "Speakeasy0_Others" ) )
 		{
 			yield return new TwineText( "\\" );
 			yield return new TwineLink( "I thanked him again...", "I thanked him again...", "Speakeasy0_Leave" );

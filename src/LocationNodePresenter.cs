@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityTwine;
 using System;
+using System.Linq;
 
 [Serializable]
 public class LocationNodePopIn {
@@ -46,10 +47,10 @@ public class LocationNodePresenter:StoryListener
 	{
 		// Nodes without shouldDisplayShortcut never react to state changes.
 		if (shouldDisplayShortcut) {
-			if (story.Tags [0] == "Map") {	
+			if (story.Tags.FirstOrDefault () == "Map") {	
 				checkActive ();
 			}
-			else if (story.Tags [0] == "ConfirmLocation") {					
+			else if (story.Tags.FirstOrDefault () == "ConfirmLocation") {					
 				checkSelected ();
 			}
 			else {

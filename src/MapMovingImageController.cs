@@ -37,6 +37,7 @@ public class MapMovingImageController : MonoBehaviour
 			resetImage(i);
 		}
 		moving = true;
+		shouldStopMoving = false;
 	}
 
 	public void stopMovingImages()

@@ -77,7 +77,7 @@ public class NotebookPage : MonoBehaviour
 		float btempWidth = headingTemplate.GetComponent<RectTransform>().rect.width;
 		
 		// Check if the name list goes beyond the parent's boundary (relies on this object's order of assembly).
-		if (nextNamePosition.y - btempHeight + increments.y * 3 < -btempWidth)
+		if (!singleColumn && nextNamePosition.y - btempHeight + increments.y * 3 < -headingTemplate.transform.parent.GetComponent<RectTransform>().sizeDelta.y)
 		{
 			nextNamePosition.x +=  increments.x + btempWidth;
 			nextNamePosition.y = headingTemplate.transform.localPosition.y;

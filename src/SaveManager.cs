@@ -84,6 +84,7 @@ public class SaveManager : StoryListener
 		{
 			string savedName = passages[i];
 
+			bool advanced = false;
 			for (int j = 0; j < story.Links.Count; j++)
 			{
 				TwineLink link = story.Links[j];
@@ -110,6 +111,7 @@ public class SaveManager : StoryListener
 						// we've found a link to a passage with the saved name
 						// is a match, update and continue
 						story.Advance(link);
+						advanced = true;
 
 						// we no longer need to check subsequent links in this iteration
 						break;
@@ -129,6 +131,14 @@ public class SaveManager : StoryListener
 						return;
 					}
 				}
+			}
+			// A passage with no links, or whose last link is a skipped "$Back", stops the replay
+			// the same way.
+			if (!advanced)
+			{
+				Debug.LogError("LOAD GAME FAILURE - No Link to Passage with name " + savedName);
+				loading = false;
+				return;
 			}
 		}
 	}

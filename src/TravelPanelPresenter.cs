@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
@@ -94,7 +95,7 @@ public class TravelPanelPresenter : MonoBehaviour
 			newText.Append (twineTextAtI.Text);
 		}
 		// The first tag decides which panel gets the text, so one method serves both panels.
-		if (story.Tags [0] == "ConfirmLocation") {
+		if (story.Tags.FirstOrDefault () == "ConfirmLocation") {
 			mapConfirmText.text = newText.ToString ();
 		}
 		else {
@@ -106,6 +107,7 @@ public class TravelPanelPresenter : MonoBehaviour
 	/// Only links named "Go Here" are wired to confirm; if none exist the button does nothing.
 	/// </summary>
 	public void addConfirmLink () {
+		mapConfirmButton.onClick.RemoveAllListeners ();
 		for(int i = 0; i < story.Links.Count; i++) {
 			TwineLink linkAtI = story.Links [i];
 		if (linkAtI.Name == "Go Here") {				

@@ -46,6 +46,12 @@ public abstract class EngineTest : IDisposable
 
 	protected static readonly string[] toTheMap = { "The following hours...", "comforting the crowd...", "I had odd dreams...", "...", "...", "Map" };
 
+	protected static readonly string[] toTheSpeakeasyNotesWithTheHomeSearched =
+	{
+		"The following hours...", "comforting the crowd...", "I had odd dreams...", "...", "...", "Search", "I thought about our divergent lives...",
+		"I put the letter down...", "Now, about Frankie's...", "Map", "Speakeasy", "Go Here", "...", "I banged the code...", "and I took it...", "Notes"
+	};
+
 	/// <summary>
 	/// FinalStory, whose play reaches its map, with its Speakeasy and Columbus Tower nodes.
 	/// </summary>

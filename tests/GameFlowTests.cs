@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.UI;
 using Xunit;
 
@@ -192,6 +193,15 @@ public class GameFlowTests : EngineTest
 		play("Notes", "Close notes");
 		Assert.Equal(2, (int)scene.story.visited("Mansion0_Description"));
 		assertNoScriptErrors();
+
+		NotebookPage page = notebook.evidencePage;
+		page.destroyEntries();
+		for (int i = 0; i < 12; i++)
+		{
+			page.createNewHeading("Heading");
+			page.createNewButton("- Entry", new List<UnityAction>(), Color.white);
+		}
+		Assert.All(page.GetComponentsInChildren<Button>(), entry => Assert.Equal(20, entry.transform.localPosition.x));
 	}
 
 	[Fact]

@@ -77,6 +77,24 @@ public class MapAndSaveTests : EngineTest
 		Assert.Equal(new[] { "LOAD GAME FAILURE - No Link to Passage with name Speakeasy0_Description" }, errors);
 		Assert.Equal("AfterStableDeath_Start", scene.story.CurrentPassageName);
 		Assert.False(scene.saveManager.isLoading());
+
+		Engine.Reset();
+		FinalStory played = new GameObject("Played").AddComponent<FinalStory>();
+		var names = new List<string>();
+		played.OnStateChanged += state => names.Add(played.CurrentPassageName);
+		played.Begin();
+		follow(played, toTheSpeakeasyNotesWithTheHomeSearched);
+		follow(played, "A large empty wallet", "Ask about means...", "Contradict", "A large empty wallet", "Ask about means...", "Contradict", "A large empty wallet");
+		Assert.Empty(played.Links);
+		setSave(names.Skip(1).Append("Speakeasy0_Description").ToArray());
+		Engine.Reset();
+		scene = finalStoryScene();
+		scene.Start();
+		Engine.RunFrame();
+		scene.Press(scene.continueButton);
+		Assert.Equal(2, errors.Count(error => error == "LOAD GAME FAILURE - No Link to Passage with name Speakeasy0_Description"));
+		Assert.Equal("Speakeasy0_Frankie_NegativeReaction", scene.story.CurrentPassageName);
+		Assert.False(scene.saveManager.isLoading());
 	}
 
 	[Fact]
@@ -101,6 +119,14 @@ public class MapAndSaveTests : EngineTest
 
 		follow(scene.story, "Go Here");
 		Assert.False(speakeasy.enabled || speakeasy.image.enabled);
+		assertNoScriptErrors();
+
+		Engine.Reset();
+		scene = new GameScene(typeof(CompleteStory), false, ("ColumbusTower", "Columbus Tower", "916 Kearny St"));
+		scene.Start();
+		scene.Press(scene.newGameButton);
+		follow(scene.story, "Map");
+		Assert.True(node("ColumbusTower").enabled);
 		assertNoScriptErrors();
 	}
 
@@ -153,6 +179,7 @@ public class MapAndSaveTests : EngineTest
 		travel.animationEventCallbacks = finished.Add;
 		Image[] images = Object.FindObjectOfType<MapMovingImageController>().GetComponentsInChildren<Image>();
 
+		Object.FindObjectOfType<MapMovingImageController>().stopMovingImages();
 		travel.showMap();
 		Assert.Equal("Burn", travel.foregroundMapMaskAnimator.state);
 		Assert.True(travel.directoryAnimator.GetBool("ShouldAnimate"));

@@ -126,10 +126,8 @@ public class OlderPresenterTests : EngineTest
 		Assert.All(location.locationAnimators.Concat(location.popIns.Select(popIn => popIn.popInAnimator)), slid => Assert.Equal("SlideOut", slid.state));
 	}
 
-	[Fact]
-	public void TravelPanelPresenterFillsTheConfirmAndTravelPanels()
+	private static TravelPanelPresenter travelPanels(GameScene scene)
 	{
-		GameScene scene = finalStoryScene();
 		GameObject obj = GameScene.add("Panels", scene.root);
 		TravelPanelPresenter panels = obj.AddComponent<TravelPanelPresenter>();
 		panels.story = scene.story;
@@ -143,10 +141,20 @@ public class OlderPresenterTests : EngineTest
 		panels.travelName = text("TravelName", panels.travelAnimator.gameObject);
 		panels.travelText = text("TravelText", panels.travelAnimator.gameObject);
 		panels.travelButton = GameScene.button("Travel", panels.travelAnimator.gameObject, "...");
+		return panels;
+	}
+
+	[Fact]
+	public void TravelPanelPresenterFillsTheConfirmAndTravelPanels()
+	{
+		GameScene scene = finalStoryScene();
+		TravelPanelPresenter panels = travelPanels(scene);
 		scene.Start();
 		Engine.RunFrame();
 		scene.Press(scene.newGameButton);
 		follow(scene.story, toTheMap);
+		follow(scene.story, "Speakeasy");
+		panels.showMapConfirmPanel("Speakeasy");
 		follow(scene.story, "Speakeasy");
 
 		panels.showMapConfirmPanel("Speakeasy");
@@ -156,6 +164,7 @@ public class OlderPresenterTests : EngineTest
 		Assert.DoesNotContain("\\", panels.mapConfirmText.text);
 		scene.Press(panels.mapConfirmButton);
 		Assert.Equal("Walking", scene.story.CurrentPassageName);
+		Assert.Equal(1, (int)scene.story.visited("Walking"));
 
 		panels.showMapTravelPanel();
 		Assert.False(panels.mapConfirmPanel.activeSelf);
@@ -172,6 +181,15 @@ public class OlderPresenterTests : EngineTest
 		Assert.False(panels.travelAnimator.gameObject.activeSelf);
 		panels.travelButton.onClick.Invoke();
 		Assert.Equal("Speakeasy0_Description", scene.story.CurrentPassageName);
+
+		Engine.Reset();
+		scene = new GameScene(typeof(CompleteStory), false);
+		panels = travelPanels(scene);
+		scene.Start();
+		scene.Press(scene.newGameButton);
+		panels.travelText.text = "On the short walk over";
+		panels.writeText();
+		Assert.Equal(string.Empty, panels.travelText.text);
 	}
 
 	private static Button animatedButton(string name, GameObject parent)
@@ -242,6 +260,12 @@ public class OlderPresenterTests : EngineTest
 		Assert.Equal("ColumbusTower_Search", scene.story.CurrentPassageName);
 		buttons.OnLocation();
 		Assert.Equal("SlideOut", buttons.searchButton.GetComponent<Animator>().state);
+		scene.Press(buttons.conversationPopup.popUpButtons[0]);
+		Assert.Equal(1, (int)scene.story.visited("ColumbusTower_TalkToBill"));
+
+		follow(scene.story, "Respond", "He pretended to forget Marleau's name? She didn't like that...", "End conversation", "Map", "JazzClub");
+		buttons.OnLocation();
+		Assert.Equal(new[] { "Bill" }, buttons.conversationPopup.popUpButtons.Where(choice => choice.gameObject.activeSelf).Select(GameScene.Label));
 	}
 
 	private static GameScene clockScene(out TimePresenter clock)

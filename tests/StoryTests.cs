@@ -83,12 +83,31 @@ public class StoryTests : EngineTest
 	}
 
 	[Fact]
+	public void FinalStoryGivesFrankiesReactionToAnItemAndOffersWhatIsLeftToAsk()
+	{
+		FinalStory story = begin<FinalStory>();
+		follow(story, toTheSpeakeasyNotesWithTheHomeSearched);
+		follow(story, "A large empty wallet");
+		Assert.Equal("Speakeasy0_Frankie_NegativeReaction", story.CurrentPassageName);
+
+		story = begin<FinalStory>();
+		follow(story, toTheMap);
+		follow(story, "Speakeasy", "Go Here", "...", "I banged the code...", "and I took it...", "Frankie", "...", "I reached for the envelope...", "I opened the envelope...",
+			"His theory didn't convince me...", "Maybe it had been murder...", "I had my doubts about his theory...", "...", "Frankie", "I asked about the man at the fireplace...", "I told Frankie to continue...");
+		Assert.Contains("I thanked him, then described the others...", linkNames(story));
+		follow(story, "I thanked him, then described the others...");
+		Assert.Contains("I thanked him again...", linkNames(story));
+	}
+
+	[Fact]
 	public void CompleteStoryMovesBillAwayWhenTheConversationEnds()
 	{
 		CompleteStory story = begin<CompleteStory>();
 		Assert.Equal(new[] { "Map" }, linkNames(story));
 
-		follow(story, "Map", "ColumbusTower");
+		follow(story, "Map", "Suspects");
+		Assert.DoesNotContain("Means", linkNames(story));
+		follow(story, "Back", "ColumbusTower");
 		Assert.Equal(771 + 22, (int)story.Time);
 		Assert.Contains("Bill", linkNames(story));
 
@@ -96,6 +115,11 @@ public class StoryTests : EngineTest
 		Assert.Equal("ColumbusTower_Links", story.CurrentPassageName);
 		Assert.DoesNotContain("Bill", linkNames(story));
 		Assert.Contains("Billy-Boy", text(story));
+		Assert.Equal("JazzClub", (string)story.Bill_Location);
+
+		story = begin<CompleteStory>();
+		follow(story, "Map", "ColumbusTower", "Bill", "Respond", "Marleau just smiled...", "End conversation");
+		Assert.DoesNotContain("Bill", linkNames(story));
 		Assert.Equal("JazzClub", (string)story.Bill_Location);
 	}
 }
