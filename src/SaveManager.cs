@@ -116,24 +116,10 @@ public class SaveManager : StoryListener
 						// we no longer need to check subsequent links in this iteration
 						break;
 					}
-					// There are links left to iterate but we're already looping them
-					else if (j != story.Links.Count - 1)
-					{
-						continue;
-					}
-					// No links left to iterate
-					else
-					{
-						// Stops the replay at the first saved name that no current link reaches;
-						// later names are dropped.
-						Debug.LogError("LOAD GAME FAILURE - No Link to Passage with name " + savedName);
-						loading = false;
-						return;
-					}
 				}
 			}
-			// A passage with no links, or whose last link is a skipped "$Back", stops the replay
-			// the same way.
+			// No links left to iterate: stops the replay at the first saved name that no current
+			// link reaches, also where the passage has no links; later names are dropped.
 			if (!advanced)
 			{
 				Debug.LogError("LOAD GAME FAILURE - No Link to Passage with name " + savedName);
